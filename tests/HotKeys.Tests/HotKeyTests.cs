@@ -1,5 +1,4 @@
 using System;
-using HotKeys;
 using Xunit;
 
 namespace HotKeys.Tests
