@@ -56,7 +56,8 @@ namespace HotKeys
         /// <param name="modifiers">ModifierKeys to use</param>
         /// <param name="key">Key to use</param>
         /// <param name="pressHandler">the method to execute when the hotkey is pressed</param>
-        public void listenTo(ModifierKeys modifiers, Keys key, EventHandler<HotKeyEventArgs> pressHandler)
+        /// <returns>false, if windows refused the pair, e.g. because another program holds it</returns>
+        public bool listenTo(ModifierKeys modifiers, Keys key, EventHandler<HotKeyEventArgs> pressHandler)
         {
             Int32 id = HotKey.calculateId(modifiers, key);
             // A repeated pair is registered once; later calls just add another handler to the
@@ -65,11 +66,16 @@ namespace HotKeys
             {
                 HotKey hotkey = new HotKey(modifiers, key);
                 hotKeys.Add(id, hotkey);
-                // The return value is ignored, so a pair already taken by another program still
-                // gets stored and simply never fires.
-                WinAPI.RegisterHotKey(IntPtr.Zero, id, (UInt32)hotkey.modifiers, (UInt32)hotkey.key);
+                // A pair already taken by another program is dropped again, so the caller learns of it
+                // and a later call can retry.
+                if (!WinAPI.RegisterHotKey(IntPtr.Zero, id, (UInt32)hotkey.modifiers, (UInt32)hotkey.key))
+                {
+                    hotKeys.Remove(id);
+                    return false;
+                }
             }
             hotKeys[id].press += pressHandler;
+            return true;
         }
 
         /// <summary>
@@ -83,7 +89,7 @@ namespace HotKeys
             if (!handled)
             {
                 // For a hotkey message, wParam carries the id passed to RegisterHotKey.
-                Int32 id = (Int32)msg.wParam;
+                Int32 id = (Int32)msg.wParam.ToInt64();
                 // 786 is WM_HOTKEY; other messages whose wParam happens to match an id are ignored
                 // by this check.
                 if (msg.message == 786 && hotKeys.ContainsKey(id))
@@ -107,6 +113,9 @@ namespace HotKeys
                 // Entries are not removed, so the dictionary still holds them after disposal.
                 WinAPI.UnregisterHotKey(IntPtr.Zero, hotkey.id);
             }
+            ComponentDispatcher.ThreadPreprocessMessage -= new ThreadMessageEventHandler(threadPreprocessMessageMethod);
+            // The next getInstance creates a fresh listener, which registers its hotkeys again.
+            instance = null;
         }
     }
 }
