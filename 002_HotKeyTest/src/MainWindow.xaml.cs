@@ -21,8 +21,8 @@ namespace HotKeyTest
         public MainWindow()
         {
             InitializeComponent();
-            DataContext = this;
             _items = new ObservableCollection<string>();
+            DataContext = this;
             
             // Button_Click also calls getInstance, so both shortcuts are registered on the same
             // listener and reported to the same handler.
@@ -41,7 +41,8 @@ namespace HotKeyTest
         {
             // Ctrl+K is registered only here, so until the button is clicked only Ctrl+Shift+N is
             // listened to.
-            HotKeyListener.getInstance().listenTo(ModifierKeys.Control, Keys.K, Hk_press);
+            if (HotKeyListener.getInstance().listenTo(ModifierKeys.Control, Keys.K, Hk_press))
+                button.IsEnabled = false;
         }
     }
 }
