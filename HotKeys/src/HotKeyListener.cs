@@ -94,8 +94,7 @@ namespace HotKeys
                 // by this check.
                 if (msg.message == 786 && hotKeys.ContainsKey(id))
                 {
-                    HotKey hotkey = hotKeys[id];
-                    hotkey.onPressed();
+                    hotKeys[id].onPressed();
                     // Marking it handled keeps other preprocess handlers from acting on the same
                     // press.
                     handled = true;
