@@ -65,14 +65,11 @@ namespace HotKeys
             if (!hotKeys.ContainsKey(id))
             {
                 HotKey hotkey = new HotKey(modifiers, key);
-                hotKeys.Add(id, hotkey);
-                // A pair already taken by another program is dropped again, so the caller learns of it
+                // A pair already taken by another program is not stored, so the caller learns of it
                 // and a later call can retry.
                 if (!WinAPI.RegisterHotKey(IntPtr.Zero, id, (UInt32)hotkey.modifiers, (UInt32)hotkey.key))
-                {
-                    hotKeys.Remove(id);
                     return false;
-                }
+                hotKeys.Add(id, hotkey);
             }
             hotKeys[id].press += pressHandler;
             return true;
